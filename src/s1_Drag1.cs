@@ -1,0 +1,5 @@
+/// <summary>
+/// A shopping item; CartCollider takes it when it reaches the cart.
+/// </summary>
+public class s1_Drag1 : Draggable {
+}
