@@ -60,8 +60,9 @@ namespace DG.Tweening
 				}
 				t.apply ??= t.begin ();
 				float done = t.duration <= 0f ? 1f : (t.elapsed - t.delay) / t.duration;
-				t.apply (Math.Min (done, 1f));
-				if (done >= 1f - 1e-4f) {
+				bool ended = done >= 1f - 1e-4f;
+				t.apply (ended ? 1f : done);
+				if (ended) {
 					all.Remove (t);
 					t.complete?.Invoke ();
 				}

@@ -43,9 +43,20 @@ public abstract class HostTest : IDisposable
 		host.Wait (0.1f);
 	}
 
+	// Waits for the scene's next button to land at x, taps it and returns the scene it opens.
+	protected string Next (float x, float seconds = 30f)
+	{
+		WaitFor (() => Position ("next").x == x, seconds);
+		Assert.True (host.Tap ("next", "play"));
+		host.Wait (0.1f);
+		return Host.Scene;
+	}
+
+	protected static bool Has<T> (string name) => GameObject.Find (name).GetComponent<T> () != null;
+
 	protected static float Alpha (string name) => GameObject.Find (name).GetComponent<tk2dSprite> ().color.a;
 
-	protected static bool Takes (string name) => GameObject.Find (name).GetComponent<tk2dButton> ().enabled;
+	protected static bool Takes (string name) => GameObject.Find (name).GetComponent<tk2dButton> ().enabled && GameObject.Find (name).GetComponent<BoxCollider> ().enabled;
 
 	protected static Vector3 Position (string name) => GameObject.Find (name).transform.position;
 
