@@ -92,6 +92,7 @@ public class Host
 	// A tk2dButton tap: the scene script gets the message while the button takes taps.
 	public bool Tap (string name, string message, int? number = null)
 	{
+		Engine.Begin ();
 		GameObject button = GameObject.Find (name);
 		if (!button.activeSelf || !button.GetComponent<tk2dButton> ().enabled || !button.GetComponent<BoxCollider> ().enabled) {
 			Console.WriteLine ("tap on " + name + " ignored");
@@ -104,6 +105,7 @@ public class Host
 	// Picks the object up, moves the pointer onto the target, touches it and lets go.
 	public bool Drag (string name, string targetName)
 	{
+		Engine.Begin ();
 		GameObject item = GameObject.Find (name);
 		GameObject target = GameObject.Find (targetName);
 		if (!item.GetComponent<BoxCollider> ().enabled) {

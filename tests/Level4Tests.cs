@@ -62,7 +62,7 @@ public class Level4Tests : HostTest
 	[Fact]
 	public void FinalButtonsIgnoreTapsUntilTheyHaveFlownIn ()
 	{
-		Open (19);
+		host.Load (19);
 		PlayerPrefs.SetInt ("Level3Lock", 1);
 		Assert.False (host.Tap ("replay", "replay"));
 		Bag ();
