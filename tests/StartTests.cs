@@ -7,6 +7,7 @@ public class StartTests : HostTest
 	public void MainMenuIntroThenPlayRateAndQuitDialog ()
 	{
 		Assert.Equal ("mainmenu", Host.Scene);
+		GameObject.Find ("pop").transform.position = new Vector3 (10.6f, 0f, 0f);
 		host.Wait (8.5f);
 		Assert.False (host.Tap ("play", "play"));
 		host.Wait (0.5f);
@@ -38,7 +39,9 @@ public class StartTests : HostTest
 	[Fact]
 	public void LevelSelectKeepsTheChoiceAndLocksUnsavedLevels ()
 	{
-		Open (2);
+		host.Load (2);
+		GameObject.Find ("lock1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
+		host.Wait (0.1f);
 		Assert.False (host.Tap ("Button2", "Button", 2));
 		Assert.Equal (1f, Alpha ("lock1"));
 		Assert.Equal (1f, Alpha ("lock3"));
