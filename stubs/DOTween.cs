@@ -55,7 +55,7 @@ namespace DG.Tweening
 					continue;
 				}
 				t.elapsed += deltaTime;
-				if (t.elapsed < t.delay - 1e-4f || !all.Contains (t)) {
+				if (t.elapsed < t.delay - 1e-4f) {
 					continue;
 				}
 				t.apply ??= t.begin ();
