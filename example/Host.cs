@@ -89,35 +89,42 @@ public class Host
 		}
 	}
 
-	// A tk2dButton tap: the scene script gets the message while the button takes taps.
-	public bool Tap (string name, string message, int? number = null)
+	// A tk2dButton tap, then a frame: while the button takes taps, the scene script gets the message,
+	// with the number that the button's name ends in, if any.
+	public bool Tap (string name, string message)
 	{
 		Engine.Begin ();
 		GameObject button = GameObject.Find (name);
-		if (!button.activeSelf || !button.GetComponent<tk2dButton> ().enabled || !button.GetComponent<BoxCollider> ().enabled) {
+		bool taken = button.activeSelf && button.GetComponent<tk2dButton> ().enabled && button.GetComponent<BoxCollider> ().enabled;
+		if (taken) {
+			string number = name.Substring (name.TrimEnd ("0123456789".ToCharArray ()).Length);
+			GameObject.Find (Scene).SendMessage (message, number.Length > 0 ? int.Parse (number) : null);
+		} else {
 			Console.WriteLine ("tap on " + name + " ignored");
-			return false;
 		}
-		GameObject.Find (Scene).SendMessage (message, number);
-		return true;
+		Engine.Frame ();
+		return taken;
 	}
 
-	// Picks the object up, moves the pointer onto the target, touches it and lets go.
+	// Picks the object up, if it follows the pointer, moves the pointer onto the target, touches it
+	// and lets go; then a frame.
 	public bool Drag (string name, string targetName)
 	{
 		Engine.Begin ();
 		GameObject item = GameObject.Find (name);
 		GameObject target = GameObject.Find (targetName);
-		if (!item.GetComponent<BoxCollider> ().enabled) {
+		bool taken = item.GetComponent<Draggable> () && item.GetComponent<BoxCollider> ().enabled;
+		if (taken) {
+			item.SendMessage ("OnMouseDown");
+			Engine.pointer = target.transform.position;
+			item.SendMessage ("OnMouseDrag");
+			Engine.Contact (item, target);
+			item.SendMessage ("OnMouseUp");
+		} else {
 			Console.WriteLine ("drag of " + name + " ignored");
-			return false;
 		}
-		item.SendMessage ("OnMouseDown");
-		Engine.pointer = target.transform.position;
-		item.SendMessage ("OnMouseDrag");
-		Engine.Contact (item, target);
-		item.SendMessage ("OnMouseUp");
-		return true;
+		Engine.Frame ();
+		return taken;
 	}
 
 	// The key reads as released for the next frame.
@@ -133,7 +140,7 @@ public class Host
 		return FormattableString.Invariant ($"{name}: position {t.position} scale {t.localScale} rotation {t.rotation.eulerAngles.z:0.#} parent {(t.parent ? t.parent.name : "none")} active {o.activeSelf} tag {o.tag} alpha {sprite?.color.a} button {o.GetComponent<tk2dButton> ()?.enabled} collider {o.GetComponent<BoxCollider> ()?.enabled} clip {sprite?.ClipRect} text \"{o.GetComponent<tk2dTextMesh> ()?.text}\"");
 	}
 
-	// One command line: wait S, tap OBJECT MESSAGE [N], drag OBJECT TARGET, key KEY, load N, show OBJECT.
+	// One command line: wait S, tap OBJECT MESSAGE, drag OBJECT TARGET, key KEY, load N, show OBJECT.
 	public void Run (string line)
 	{
 		string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
@@ -143,8 +150,8 @@ public class Host
 		case "wait" when words.Length == 2:
 			Wait (float.Parse (words[1], CultureInfo.InvariantCulture));
 			break;
-		case "tap" when words.Length == 3 || words.Length == 4:
-			Tap (words[1], words[2], words.Length == 4 ? int.Parse (words[3]) : null);
+		case "tap" when words.Length == 3:
+			Tap (words[1], words[2]);
 			break;
 		case "drag" when words.Length == 3:
 			Drag (words[1], words[2]);

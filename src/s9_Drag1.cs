@@ -7,10 +7,11 @@ public class s9_Drag1 : Draggable {
 
 	void OnTriggerEnter (Collider other) {
 		if (Dropped (other, "PackCollider", "Arrow1")) {
-			if (GameObject.Find ("scene9").GetComponent<scene9> ()) {
-				GameObject.Find ("scene9").GetComponent<scene9> ().MoveDown ();
+			scene9 packing = FindObjectOfType<scene9> ();
+			if (packing) {
+				packing.MoveDown ();
 			} else {
-				GameObject.Find ("scene99").GetComponent<scene99> ().MoveDown ();
+				FindObjectOfType<scene99> ().MoveDown ();
 			}
 		}
 	}

@@ -43,16 +43,19 @@ public class Level1Tests : HostTest
 	public void CartCountsNothingForAWrongDropOrATickedLine ()
 	{
 		Open (3);
+		Assert.False (host.Drag ("sugar1", "CartCollider"));
 		WaitFor (() => Draggable ("sugar3"));
 		GameObject.Find ("sugar3").transform.position = new Vector3 (5f, 5f, 0f);
 		Assert.True (host.Drag ("sugar3", "floor1"));
 		Assert.Equal (new Vector3 (5f, 5f, 0f), Position ("sugar3"));
 		Assert.Equal ("sugar", GameObject.Find ("sugar3").tag);
 		Assert.Equal (0, GameManager.Instance.SugarCount);
-		Cart ("sugar", 2);
+		Assert.True (host.Drag ("sugar1", "CartCollider"));
+		Assert.True (host.Drag ("sugar2", "CartCollider"));
 		Assert.Equal (1f, Alpha ("tick1"));
 		Assert.Equal (0f, Alpha ("Arrow"));
 		Assert.False (host.Drag ("sugar3", "CartCollider"));
+		Assert.False (host.Drag ("colour1", "CartCollider"));
 		Assert.Equal (2, GameManager.Instance.SugarCount);
 		Assert.Equal (1f, Alpha ("tick2"));
 	}
@@ -63,7 +66,7 @@ public class Level1Tests : HostTest
 		WaitFor (() => Takes ("scanner"));
 		host.Tap ("scanner", "ScannerButton");
 		WaitFor (() => Takes (price.ToString ()));
-		return host.Tap (price.ToString (), "Button", price);
+		return host.Tap (price.ToString (), "Button");
 	}
 
 	[Fact]
@@ -89,18 +92,18 @@ public class Level1Tests : HostTest
 		Assert.Equal (1, PlayerPrefs.GetInt ("Level2Lock"));
 		Assert.Equal ("selection", Host.Scene);
 		host.Wait (0.1f);
-		Assert.True (host.Tap ("Button2", "Button", 2));
+		Assert.True (host.Tap ("Button2", "Button"));
 	}
 
 	[Fact]
 	public void CheckoutIgnoresDisabledPricesAndTotalsThePricesTapped ()
 	{
 		Open (4);
-		Assert.False (host.Tap ("6", "Button", 6));
+		Assert.False (host.Tap ("6", "Button"));
 		Assert.False (host.Tap ("plus", "PlusButton"));
 		Assert.True (Scan (1, 6));
-		Assert.False (host.Tap ("7", "Button", 7));
-		Assert.False (host.Tap ("6", "Button", 6));
+		Assert.False (host.Tap ("7", "Button"));
+		Assert.False (host.Tap ("6", "Button"));
 		host.Tap ("plus", "PlusButton");
 		host.Drag ("item1", "BagCollider");
 		Assert.True (Scan (2, 6));

@@ -85,9 +85,9 @@ public class Level2Tests : HostTest
 			Shrink ("yellow" + m, "blue" + m, "black" + m, "red" + m);
 			WaitFor (() => Takes ("gol1"));
 			for (int g = 1; g < 5; g++) {
-				Assert.True (host.Tap ("gol" + g, "GolButton", g));
+				Assert.True (host.Tap ("gol" + g, "GolButton"));
 			}
-			Assert.False (host.Tap ("gol1", "GolButton", 1));
+			Assert.False (host.Tap ("gol1", "GolButton"));
 			WaitFor (() => Scale ("red" + m) == 1f);
 			Assert.Equal (1f, Scale ("yellow" + m));
 		}
@@ -135,9 +135,9 @@ public class Level2Tests : HostTest
 	{
 		Open (11);
 		for (int b = 1; b < 13; b++) {
-			Assert.False (host.Tap ("close" + (b % 12 + 1), "CloseButton", b % 12 + 1));
+			Assert.False (host.Tap ("close" + (b % 12 + 1), "CloseButton"));
 			WaitFor (() => Takes ("close" + b));
-			Assert.True (host.Tap ("close" + b, "CloseButton", b));
+			Assert.True (host.Tap ("close" + b, "CloseButton"));
 			WaitFor (() => Has<s11_Drag1> ("cake" + b));
 			host.Drag ("cake" + b, "ShelfCollider");
 			WaitFor (() => Position ("box" + b).y == -12.25f);

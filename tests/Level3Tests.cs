@@ -13,7 +13,7 @@ public class Level3Tests : HostTest
 			Assert.False (host.Tap ("up", "UpButton"));
 			WaitFor (() => Takes ("cream" + c));
 			Assert.True (Has<ScaleBtnEffect> ("cream" + c));
-			host.Tap ("cream" + c, "CreamButton", c);
+			host.Tap ("cream" + c, "CreamButton");
 			WaitFor (() => Takes ("up"));
 			host.Tap ("up", "UpButton");
 			Assert.True (Playing ("Blue" + c) && Playing ("Blue" + c + "1"));
@@ -27,8 +27,8 @@ public class Level3Tests : HostTest
 	{
 		foreach (int n in buttons) {
 			WaitFor (() => Takes ("cream" + n));
-			host.Tap ("cream" + n, "SprinkleBtn", n);
-			Assert.False (host.Tap ("cream" + n, "SprinkleBtn", n));
+			host.Tap ("cream" + n, "SprinkleBtn");
+			Assert.False (host.Tap ("cream" + n, "SprinkleBtn"));
 			host.Wait (0.2f);
 		}
 	}

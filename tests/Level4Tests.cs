@@ -75,7 +75,7 @@ public class Level4Tests : HostTest
 		Assert.Equal ("selection", Host.Scene);
 		host.Wait (0.1f);
 		Assert.Equal (1f, Alpha ("lock2"));
-		Assert.False (host.Tap ("Button3", "Button", 3));
+		Assert.False (host.Tap ("Button3", "Button"));
 	}
 
 	[Fact]

@@ -42,10 +42,10 @@ public class StartTests : HostTest
 		host.Load (2);
 		GameObject.Find ("lock1").GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 0f);
 		host.Wait (0.1f);
-		Assert.False (host.Tap ("Button2", "Button", 2));
+		Assert.False (host.Tap ("Button2", "Button"));
 		Assert.Equal (1f, Alpha ("lock1"));
 		Assert.Equal (1f, Alpha ("lock3"));
-		Assert.True (host.Tap ("Button1", "Button", 1));
+		Assert.True (host.Tap ("Button1", "Button"));
 		host.Wait (0.1f);
 		Assert.Equal (1, GameManager.Instance.Selectionnumber);
 		Assert.Equal ("loading", Host.Scene);
@@ -59,8 +59,8 @@ public class StartTests : HostTest
 		Open (2);
 		Assert.Equal (0f, Alpha ("lock1"));
 		Assert.Equal (1f, Alpha ("lock2"));
-		Assert.False (host.Tap ("Button3", "Button", 3));
-		Assert.True (host.Tap ("Button2", "Button", 2));
+		Assert.False (host.Tap ("Button3", "Button"));
+		Assert.True (host.Tap ("Button2", "Button"));
 	}
 
 	[Theory]
