@@ -64,12 +64,14 @@
         }
             
     /// <summary>
-    /// MoveTo is issued every frame, restarting the 15 second scroll; GridReset snaps the grid back
-    /// to the origin when a run completes.
+    /// MoveTo is issued while the grid has no tween, so the 15 second scroll runs to its end, where
+    /// GridReset snaps the grid back to the origin, and then starts again.
     /// </summary>
     void Update () {
             Screen.orientation = ScreenOrientation.LandscapeLeft;
-            iTween.MoveTo(GameObject.Find ("Grid"),iTween.Hash("x",0f,"y",38f,"time",15f,"delay",0.3f,"easeType",iTween.EaseType.linear,"oncomplete","GridReset","oncompletetarget",this.gameObject));
+            if (GameObject.Find ("Grid").GetComponent<iTween> () == null) {
+                iTween.MoveTo(GameObject.Find ("Grid"),iTween.Hash("x",0f,"y",38f,"time",15f,"delay",0.3f,"easeType",iTween.EaseType.linear,"oncomplete","GridReset","oncompletetarget",this.gameObject));
+            }
 
         // Counter is reset along with pk so the round's end cannot fire again.
         if (pk == true && GameManager.Instance.LeftCount == 16) {

@@ -145,7 +145,7 @@ public class scene7 : MonoBehaviour
     }
     public void GridOut()
     {
-        GameObject.Find("grid").transform.DOMove(new Vector3(3.82f, -0.26f, 0.0f), 1.0f, false)
+        GameObject.Find("grid").transform.DOMove(new Vector3(11.82f, -0.26f, 0.0f), 1.0f, false)
                      .SetEase(Ease.OutBounce).OnComplete(
             delegate
             {

@@ -90,10 +90,10 @@ public class scene8 : MonoBehaviour
         GameObject.Find("Sprinkle" + GameManager.Instance.NumberNum).GetComponent<tk2dSprite>().SortingOrder = SortCount + 21;
 
 
-        // The move takes 0.1 s. If another button is pressed before it finishes, NumberNum
-        // changes, and SprinkleChild acts on the newer sprinkle instead of this one.
+        // The move takes 0.1 s. SprinkleChild gets this sprinkle with it, so a press before it
+        // finishes can't make it act on the newer one.
         iTween.MoveTo(GameObject.Find("Sprinkle" + (GameManager.Instance.NumberNum)), iTween.Hash("x", -0.027f, "y", -1.22f, "time", 0.1f,
-            "easetype", iTween.EaseType.linear, "oncomplete", "SprinkleChild", "oncompletetarget", gameObject));
+            "easetype", iTween.EaseType.linear, "oncomplete", "SprinkleChild", "oncompletetarget", gameObject, "oncompleteparams", Temp));
 
         iTween.RotateTo(GameObject.Find("Sprinkle" + (GameManager.Instance.NumberNum)), iTween.Hash("z", -1100.0f, "time", 0.5f,
             "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
@@ -102,11 +102,11 @@ public class scene8 : MonoBehaviour
     /// Parenting the sprinkle to the cake makes it leave with the cake. Stopping iTween ends the
     /// endless spin.
     /// </summary>
-    public void SprinkleChild()
+    public void SprinkleChild(GameObject sprinkle)
     {
-        GameObject.Find("Sprinkle" + GameManager.Instance.NumberNum).transform.parent = GameObject.Find("cake" + counter).transform;
+        sprinkle.transform.parent = GameObject.Find("cake" + counter).transform;
 
-        iTween.Stop(GameObject.Find("Sprinkle" + GameManager.Instance.NumberNum));
+        iTween.Stop(sprinkle);
 
     }
     public void CakeOut()
@@ -123,7 +123,7 @@ public class scene8 : MonoBehaviour
     }
     public void GridOut()
     {
-        GameObject.Find("grid").transform.DOMove(new Vector3(3.82f, -0.26f, 0.0f), 1.0f, false)
+        GameObject.Find("grid").transform.DOMove(new Vector3(11.82f, -0.26f, 0.0f), 1.0f, false)
                      .SetEase(Ease.OutBounce).OnComplete(
             delegate
             {

@@ -100,7 +100,7 @@ public class iTween : MonoBehaviour
 			Destroy (this);
 			string complete = args["oncomplete"] as string;
 			if (!string.IsNullOrEmpty (complete)) {
-				(args["oncompletetarget"] as GameObject ?? gameObject).SendMessage (complete);
+				(args["oncompletetarget"] as GameObject ?? gameObject).SendMessage (complete, args["oncompleteparams"]);
 			}
 			return;
 		}
