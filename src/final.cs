@@ -49,7 +49,7 @@ public class final : MonoBehaviour {
 		TsAdsManager.ShowChartboost();
 		particles();
 		// Each landing starts the next: replay, then home, then rateUs, then ssf.
-		iTween.MoveTo(GameObject.Find("replay"), iTween.Hash("x", 1.67f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","move2", "oncompletetarget", gameObject.gameObject));
+		iTween.MoveTo(GameObject.Find("replay"), iTween.Hash("x", 1.67f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","move2", "oncompletetarget", gameObject));
 		iTween.ScaleTo(GameObject.Find("replay"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear,"loopType", iTween.LoopType.pingPong));
 		// -1080 degrees is three full turns every 4 seconds, repeated.
 		iTween.RotateTo(GameObject.Find("replay"), iTween.Hash("z", -1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
@@ -57,13 +57,13 @@ public class final : MonoBehaviour {
 	
 	public void move2()
 	{
-		iTween.MoveTo(GameObject.Find("home"), iTween.Hash("x", 0.039f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","move3", "oncompletetarget", gameObject.gameObject));
+		iTween.MoveTo(GameObject.Find("home"), iTween.Hash("x", 0.039f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","move3", "oncompletetarget", gameObject));
 		iTween.ScaleTo(GameObject.Find("home"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear,"loopType", iTween.LoopType.pingPong));
 		iTween.RotateTo(GameObject.Find("home"), iTween.Hash("z", 1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 	}
 	public void move3()
 	{
-		iTween.MoveTo(GameObject.Find("rateUs"), iTween.Hash("x", -1.53f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","ssf", "oncompletetarget", gameObject.gameObject));
+		iTween.MoveTo(GameObject.Find("rateUs"), iTween.Hash("x", -1.53f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","ssf", "oncompletetarget", gameObject));
 		iTween.ScaleTo(GameObject.Find("rateUs"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear,"loopType", iTween.LoopType.pingPong));
 		iTween.RotateTo(GameObject.Find("rateUs"), iTween.Hash("z", -1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 	}

@@ -24,7 +24,7 @@ public class mainmenu : MonoBehaviour {
 				.SetEase(Ease.Linear).OnComplete(()=>{
 					GameObject.Find("play").transform.DOMove(new Vector3 (3.726f, -1.8f, 0.0f), 0.65f, false)
 					.SetEase(Ease.Linear).OnComplete(()=>{
-						iTween.ScaleTo(GameObject.Find("play"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.spring,"loopType", iTween.LoopType.pingPong,"oncomplete","", "oncompletetarget", gameObject.gameObject));
+						iTween.ScaleTo(GameObject.Find("play"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.spring,"loopType", iTween.LoopType.pingPong,"oncomplete","", "oncompletetarget", gameObject));
 						iTween.RotateTo(GameObject.Find("play"), iTween.Hash("z", -1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 						// cup1 starts moving at the same moment the play button begins its looping
 						// tweens.
@@ -32,7 +32,7 @@ public class mainmenu : MonoBehaviour {
 							.SetEase(Ease.Linear).OnComplete(()=>{
 								GameObject.Find("rate").transform.DOMove(new Vector3 (-4f, -0.65f, 0), 1f, false)
 								.SetEase(Ease.Linear).OnComplete(()=>{
-								iTween.ScaleTo(GameObject.Find("rate"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.spring,"loopType", iTween.LoopType.pingPong,"oncomplete","", "oncompletetarget", gameObject.gameObject));
+								iTween.ScaleTo(GameObject.Find("rate"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.spring,"loopType", iTween.LoopType.pingPong,"oncomplete","", "oncompletetarget", gameObject));
 								iTween.RotateTo(GameObject.Find("rate"), iTween.Hash("z", -1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 								Debug.Log (" Play and Rate Button True " );
 
