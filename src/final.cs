@@ -5,14 +5,14 @@ public class final : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Buttons stay disabled until ssf runs at the end of the button fly-in chain, so none can
-		// be pressed mid-animation.
+		// Buttons stay disabled until ButtonsTrue runs at the end of the button fly-in chain, so none
+		// can be pressed mid-animation.
 		GameObject.Find("replay").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("home").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("rateUs").GetComponent<tk2dButton>().enabled = false;
 
 		// Invoke and the iTween oncomplete values find methods by string name, so renaming
-		// CakeDrag1, next11, move2, move3 or ssf silently breaks the sequence.
+		// CakeDrag1, next11, move2, move3 or ButtonsTrue silently breaks the sequence.
 		Invoke("CakeDrag1",0.5f);
 	}
 	
@@ -48,7 +48,7 @@ public class final : MonoBehaviour {
 	{
 		TsAdsManager.ShowChartboost();
 		particles();
-		// Each landing starts the next: replay, then home, then rateUs, then ssf.
+		// Each landing starts the next: replay, then home, then rateUs, then ButtonsTrue.
 		iTween.MoveTo(GameObject.Find("replay"), iTween.Hash("x", 1.67f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","move2", "oncompletetarget", gameObject));
 		iTween.ScaleTo(GameObject.Find("replay"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear,"loopType", iTween.LoopType.pingPong));
 		// -1080 degrees is three full turns every 4 seconds, repeated.
@@ -63,11 +63,11 @@ public class final : MonoBehaviour {
 	}
 	public void move3()
 	{
-		iTween.MoveTo(GameObject.Find("rateUs"), iTween.Hash("x", -1.53f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","ssf", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("rateUs"), iTween.Hash("x", -1.53f, "y", 1.3f,"time", 1f, "easeType", iTween.EaseType.easeOutBack,"oncomplete","ButtonsTrue", "oncompletetarget", gameObject));
 		iTween.ScaleTo(GameObject.Find("rateUs"), iTween.Hash("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.linear,"loopType", iTween.LoopType.pingPong));
 		iTween.RotateTo(GameObject.Find("rateUs"), iTween.Hash("z", -1080f, "time", 4f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.loop));
 	}
-	public void ssf()
+	public void ButtonsTrue()
 	{
 		GameObject.Find("replay").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("home").GetComponent<tk2dButton>().enabled = true;
