@@ -20,7 +20,7 @@ public class scene1 : MonoBehaviour {
 	void Start () {
 		// Counts are reset before any drag script is added, so drops left over from a previous
 		// visit cannot tick lines early.
-		booleanTue ();
+		booleanTrue ();
 		Invoke ("CameraMove1", 0.5f);
 	}
 
@@ -106,7 +106,7 @@ public void next1(){
 	/// The flags are one-shot latches. Each stays true until its line has been handled once in
 	/// Update.
 	/// </summary>
-	public void booleanTue(){
+	public void booleanTrue(){
 		sugar = true;
 		floor = true;
 		powder = true;
