@@ -75,7 +75,7 @@ public class scene3 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Presumably called when the sugar jar is dropped on the bowl. The jar tilts 65 degrees, the
+	/// Called when the sugar jar is dropped on the bowl. The jar tilts 65 degrees, the
 	/// layer grows after a 1 second delay, then the jar turns back upright and jumps to its shelf
 	/// spot before lid2 unlocks.
 	/// </summary>
